@@ -45,8 +45,6 @@ public class TriggerSpeed : MonoBehaviour
 		{
 			StartCoroutine(ChangeBool());
 		}
-		// Nothing here clears isTrue, so after one speeding exit, every later exit by any collider
-		// re-activates light1.
 		if (isTrue)
 		{
 			light1.SetActive(true);
@@ -67,5 +65,6 @@ public class TriggerSpeed : MonoBehaviour
 	private IEnumerator ChangeBool()
 	{
 		yield return new WaitForSeconds(0.1f);
+		isTrue = false;
 	}
 }
